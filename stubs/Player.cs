@@ -35,7 +35,7 @@ public class Player
         Engine.Invokes.Clear();
         Engine.Log.Clear();
         Engine.Now = 0;
-        PlayerPrefs.Path = saveFile;
+        PlayerPrefs.Load(saveFile);
         foreach (var type in new[] { typeof(MoveManager), typeof(ItemManager), typeof(ButtonPassManager) })
         {
             var gameObject = new GameObject(type.Name);

@@ -141,16 +141,12 @@ namespace UnityEngine
         static Dictionary<string, int> values = new Dictionary<string, int>();
         static string path;
 
-        internal static string Path
+        internal static void Load(string file)
         {
-            get { return path; }
-            set
-            {
-                path = value;
-                values = File.Exists(path)
-                    ? File.ReadAllLines(path).Select(line => line.Split('=')).ToDictionary(pair => pair[0], pair => int.Parse(pair[1]))
-                    : new Dictionary<string, int>();
-            }
+            path = file;
+            values = File.Exists(path)
+                ? File.ReadAllLines(path).Select(line => line.Split('=')).ToDictionary(pair => pair[0], pair => int.Parse(pair[1]))
+                : new Dictionary<string, int>();
         }
 
         public static int GetInt(string key, int defaultValue)
