@@ -11,6 +11,7 @@ using UnityEngine.UI;
 public class Player
 {
     const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+    static readonly Type[] Placeholders = { typeof(GameObject), typeof(Sprite), typeof(AudioClip) };
     List<MonoBehaviour> scripts = new List<MonoBehaviour>();
     Dictionary<string, string> state;
 
@@ -80,7 +81,7 @@ public class Player
     {
         foreach (var field in script.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
         {
-            if (field.FieldType.IsArray && Placeholder(field.FieldType.GetElementType(), "") != null)
+            if (field.FieldType.IsArray && Placeholders.Contains(field.FieldType.GetElementType()))
             {
                 var array = (Array)field.GetValue(script);
                 for (int i = 0; i < array.Length; i++)
@@ -88,7 +89,7 @@ public class Player
                     array.SetValue(Placeholder(field.FieldType.GetElementType(), field.Name + "[" + i + "]"), i);
                 }
             }
-            else if (Placeholder(field.FieldType, "") != null)
+            else if (Placeholders.Contains(field.FieldType))
             {
                 field.SetValue(script, Placeholder(field.FieldType, field.Name));
             }
@@ -111,13 +112,9 @@ public class Player
             gameObject.SetActive(false);
             return gameObject;
         }
-        if (type == typeof(Sprite) || type == typeof(AudioClip))
-        {
-            var asset = (UnityEngine.Object)Activator.CreateInstance(type);
-            asset.name = name;
-            return asset;
-        }
-        return null;
+        var asset = (UnityEngine.Object)Activator.CreateInstance(type);
+        asset.name = name;
+        return asset;
     }
 
     static void Call(MonoBehaviour script, string method)

@@ -116,11 +116,9 @@ namespace UnityEngine
             return components.OfType<T>().FirstOrDefault();
         }
 
-        public T AddComponent<T>() where T : Component, new()
+        public T AddComponent<T>() where T : Component
         {
-            var component = new T { gameObject = this };
-            components.Add(component);
-            return component;
+            return (T)AddComponent(typeof(T));
         }
 
         internal Component AddComponent(Type type)
@@ -133,7 +131,7 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// Integers by key, written to the file at Path whenever a value changes and read back when
+    /// Integers by key, written to the save file whenever a value changes and read back when
     /// the player loads the room.
     /// </summary>
     public static class PlayerPrefs
