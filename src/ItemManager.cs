@@ -439,8 +439,8 @@ public class ItemManager : MonoBehaviour {
 		if(getTAMA3==1){ tama3_In = 1;}
 		
 		//panelCOUNT
-		int getHANA = PlayerPrefs.GetInt("KEY_PANEL1",0);
-		if(getHANA==1){ panel1_In = 1;}
+		int getPANEL1 = PlayerPrefs.GetInt("KEY_PANEL1",0);
+		if(getPANEL1==1){ panel1_In = 1;}
 		
 		int getPANEL2 = PlayerPrefs.GetInt("KEY_PANEL2",0);
 		if(getPANEL2==1){ panel2_In = 1;}
@@ -484,8 +484,8 @@ public class ItemManager : MonoBehaviour {
 		if(getKAMI==1){ kami_In = 1;}
 		
 		//HANACOUNT
-		int getHANA2 = PlayerPrefs.GetInt("KEY_HANA",0);
-		if(getHANA2==1){ hana_In = 1;}
+		int getHANA = PlayerPrefs.GetInt("KEY_HANA",0);
+		if(getHANA==1){ hana_In = 1;}
 		
 		//COINCOUNT
 		int getCOIN = PlayerPrefs.GetInt("KEY_COIN",0);
