@@ -293,95 +293,95 @@ public class ItemManager : MonoBehaviour {
 	/// </summary>
 	void Start () {
 		//アイテムカウント
-		int getHP = PlayerPrefs.GetInt("KEY_HAVEITEM1",0);
-		if(getHP==1){ haveItem1 = 1;}
+		int getHAVEITEM1 = PlayerPrefs.GetInt("KEY_HAVEITEM1",0);
+		if(getHAVEITEM1==1){ haveItem1 = 1;}
 		
-		int getHP2 = PlayerPrefs.GetInt("KEY_HAVEITEM2",0);
-		if(getHP2==1){ haveItem2 = 1;}
+		int getHAVEITEM2 = PlayerPrefs.GetInt("KEY_HAVEITEM2",0);
+		if(getHAVEITEM2==1){ haveItem2 = 1;}
 		
-		int getHP3 = PlayerPrefs.GetInt("KEY_HAVEITEM3",0);
-		if(getHP3==1){ haveItem3 = 1;}
+		int getHAVEITEM3 = PlayerPrefs.GetInt("KEY_HAVEITEM3",0);
+		if(getHAVEITEM3==1){ haveItem3 = 1;}
 		
-		int getHP4 = PlayerPrefs.GetInt("KEY_HAVEITEM4",0);
-		if(getHP4==1){ haveItem4 = 1;}
+		int getHAVEITEM4 = PlayerPrefs.GetInt("KEY_HAVEITEM4",0);
+		if(getHAVEITEM4==1){ haveItem4 = 1;}
 		
-		int getHP5 = PlayerPrefs.GetInt("KEY_HAVEITEM5",0);
-		if(getHP5==1){ haveItem5 = 1;}
+		int getHAVEITEM5 = PlayerPrefs.GetInt("KEY_HAVEITEM5",0);
+		if(getHAVEITEM5==1){ haveItem5 = 1;}
 		
-		int getHP6 = PlayerPrefs.GetInt("KEY_HAVEITEM6",0);
-		if(getHP6==1){ haveItem6 = 1;}
+		int getHAVEITEM6 = PlayerPrefs.GetInt("KEY_HAVEITEM6",0);
+		if(getHAVEITEM6==1){ haveItem6 = 1;}
 		
-		int getHP7 = PlayerPrefs.GetInt("KEY_HAVEITEM7",0);
-		if(getHP7==1){ haveItem7 = 1;}
+		int getHAVEITEM7 = PlayerPrefs.GetInt("KEY_HAVEITEM7",0);
+		if(getHAVEITEM7==1){ haveItem7 = 1;}
 		
-		int getHP8 = PlayerPrefs.GetInt("KEY_HAVEITEM8",0);
-		if(getHP8==1){ haveItem8 = 1;}
+		int getHAVEITEM8 = PlayerPrefs.GetInt("KEY_HAVEITEM8",0);
+		if(getHAVEITEM8==1){ haveItem8 = 1;}
 		
-		int getHP9 = PlayerPrefs.GetInt("KEY_HAVEITEM9",0);
-		if(getHP9==1){ haveItem9 = 1;}
+		int getHAVEITEM9 = PlayerPrefs.GetInt("KEY_HAVEITEM9",0);
+		if(getHAVEITEM9==1){ haveItem9 = 1;}
 		
-		int getHP10 = PlayerPrefs.GetInt("KEY_HAVEITEM10",0);
-		if(getHP10==1){ haveItem10 = 1;}
+		int getHAVEITEM10 = PlayerPrefs.GetInt("KEY_HAVEITEM10",0);
+		if(getHAVEITEM10==1){ haveItem10 = 1;}
 		
-		int getHP11 = PlayerPrefs.GetInt("KEY_HAVEITEM11",0);
-		if(getHP11==1){ haveItem11 = 1;}
+		int getHAVEITEM11 = PlayerPrefs.GetInt("KEY_HAVEITEM11",0);
+		if(getHAVEITEM11==1){ haveItem11 = 1;}
 		
-		int getHP12 = PlayerPrefs.GetInt("KEY_HAVEITEM12",0);
-		if(getHP12==1){ haveItem12 = 1;}
+		int getHAVEITEM12 = PlayerPrefs.GetInt("KEY_HAVEITEM12",0);
+		if(getHAVEITEM12==1){ haveItem12 = 1;}
 		
-		int getHP13 = PlayerPrefs.GetInt("KEY_HAVEITEM13",0);
-		if(getHP13==1){ haveItem13 = 1;}
+		int getHAVEITEM13 = PlayerPrefs.GetInt("KEY_HAVEITEM13",0);
+		if(getHAVEITEM13==1){ haveItem13 = 1;}
 		
-		int getHP14 = PlayerPrefs.GetInt("KEY_HAVEITEM14",0);
-		if(getHP14==1){ haveItem14 = 1;}
+		int getHAVEITEM14 = PlayerPrefs.GetInt("KEY_HAVEITEM14",0);
+		if(getHAVEITEM14==1){ haveItem14 = 1;}
 		
-		int getHP15 = PlayerPrefs.GetInt("KEY_HAVEITEM15",0);
-		if(getHP15==1){ haveItem15 = 1;}
+		int getHAVEITEM15 = PlayerPrefs.GetInt("KEY_HAVEITEM15",0);
+		if(getHAVEITEM15==1){ haveItem15 = 1;}
 		
-		int getHP16 = PlayerPrefs.GetInt("KEY_HAVEITEM16",0);
-		if(getHP16==1){ haveItem16 = 1;}
+		int getHAVEITEM16 = PlayerPrefs.GetInt("KEY_HAVEITEM16",0);
+		if(getHAVEITEM16==1){ haveItem16 = 1;}
 		
-		int getHP17 = PlayerPrefs.GetInt("KEY_HAVEITEM17",0);
-		if(getHP17==1){ haveItem17 = 1;}
+		int getHAVEITEM17 = PlayerPrefs.GetInt("KEY_HAVEITEM17",0);
+		if(getHAVEITEM17==1){ haveItem17 = 1;}
 		
-		int getHP18 = PlayerPrefs.GetInt("KEY_HAVEITEM18",0);
-		if(getHP18==1){ haveItem18 = 1;}
+		int getHAVEITEM18 = PlayerPrefs.GetInt("KEY_HAVEITEM18",0);
+		if(getHAVEITEM18==1){ haveItem18 = 1;}
 		
-		int getHP19 = PlayerPrefs.GetInt("KEY_HAVEITEM19",0);
-		if(getHP19==1){ haveItem19 = 1;}
+		int getHAVEITEM19 = PlayerPrefs.GetInt("KEY_HAVEITEM19",0);
+		if(getHAVEITEM19==1){ haveItem19 = 1;}
 		
-		int getHP20 = PlayerPrefs.GetInt("KEY_HAVEITEM20",0);
-		if(getHP20==1){ haveItem20 = 1;}
+		int getHAVEITEM20 = PlayerPrefs.GetInt("KEY_HAVEITEM20",0);
+		if(getHAVEITEM20==1){ haveItem20 = 1;}
 		
-		int getHP21 = PlayerPrefs.GetInt("KEY_HAVEITEM21",0);
-		if(getHP21==1){ haveItem21 = 1;}
+		int getHAVEITEM21 = PlayerPrefs.GetInt("KEY_HAVEITEM21",0);
+		if(getHAVEITEM21==1){ haveItem21 = 1;}
 		
-		int getHP22 = PlayerPrefs.GetInt("KEY_HAVEITEM22",0);
-		if(getHP22==1){ haveItem22 = 1;}
+		int getHAVEITEM22 = PlayerPrefs.GetInt("KEY_HAVEITEM22",0);
+		if(getHAVEITEM22==1){ haveItem22 = 1;}
 		
-		int getHP23 = PlayerPrefs.GetInt("KEY_HAVEITEM23",0);
-		if(getHP23==1){ haveItem23 = 1;}
+		int getHAVEITEM23 = PlayerPrefs.GetInt("KEY_HAVEITEM23",0);
+		if(getHAVEITEM23==1){ haveItem23 = 1;}
 		
-		int getHP24 = PlayerPrefs.GetInt("KEY_HAVEITEM24",0);
-		if(getHP24==1){ haveItem24 = 1;}
+		int getHAVEITEM24 = PlayerPrefs.GetInt("KEY_HAVEITEM24",0);
+		if(getHAVEITEM24==1){ haveItem24 = 1;}
 		
-		int getHP25 = PlayerPrefs.GetInt("KEY_HAVEITEM25",0);
-		if(getHP25==1){ haveItem25 = 1;}
+		int getHAVEITEM25 = PlayerPrefs.GetInt("KEY_HAVEITEM25",0);
+		if(getHAVEITEM25==1){ haveItem25 = 1;}
 		
-		int getHP26 = PlayerPrefs.GetInt("KEY_HAVEITEM26",0);
-		if(getHP26==1){ haveItem26 = 1;}
+		int getHAVEITEM26 = PlayerPrefs.GetInt("KEY_HAVEITEM26",0);
+		if(getHAVEITEM26==1){ haveItem26 = 1;}
 		
-		int getHP27 = PlayerPrefs.GetInt("KEY_HAVEITEM27",0);
-		if(getHP27==1){ haveItem27 = 1;}
+		int getHAVEITEM27 = PlayerPrefs.GetInt("KEY_HAVEITEM27",0);
+		if(getHAVEITEM27==1){ haveItem27 = 1;}
 		
-		int getHP28 = PlayerPrefs.GetInt("KEY_HAVEITEM28",0);
-		if(getHP28==1){ haveItem28 = 1;}
+		int getHAVEITEM28 = PlayerPrefs.GetInt("KEY_HAVEITEM28",0);
+		if(getHAVEITEM28==1){ haveItem28 = 1;}
 		
-		int getHP29 = PlayerPrefs.GetInt("KEY_HAVEITEM29",0);
-		if(getHP29==1){ haveItem29 = 1;}
+		int getHAVEITEM29 = PlayerPrefs.GetInt("KEY_HAVEITEM29",0);
+		if(getHAVEITEM29==1){ haveItem29 = 1;}
 		
-		int getHP30 = PlayerPrefs.GetInt("KEY_HAVEITEM30",0);
-		if(getHP30==1){ haveItem30 = 1;}
+		int getHAVEITEM30 = PlayerPrefs.GetInt("KEY_HAVEITEM30",0);
+		if(getHAVEITEM30==1){ haveItem30 = 1;}
 		
 		//タナオープンカウント
 		int getTOPEN = PlayerPrefs.GetInt("KEY_TANAOPEN",0);
